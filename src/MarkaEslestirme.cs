@@ -102,6 +102,7 @@ namespace PrivaFen_Trendyol_Entegrasyonu
                 using (SQLiteCommand cmd = new SQLiteCommand(sql, sqlConnection))
                 using (SQLiteDataReader reader = cmd.ExecuteReader())
                 {
+                    listBox1.BeginUpdate();
                     listBox1.Items.Clear();
                     while (reader.Read())
                     {
@@ -113,6 +114,7 @@ namespace PrivaFen_Trendyol_Entegrasyonu
                             listBox1.Items.Add(publisherName);
                         }
                     }
+                    listBox1.EndUpdate();
                 }
             }
         }
@@ -599,6 +601,7 @@ namespace PrivaFen_Trendyol_Entegrasyonu
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(800, 749);
+            Font = new Font("Segoe UI", 9F);
             Controls.Add(label1);
             Controls.Add(button1);
             Controls.Add(textBox2);

@@ -62,7 +62,7 @@ namespace PrivaFen_Trendyol_Entegrasyonu
 
         private void InitializeHttpClient()
         {
-            client.BaseAddress = new Uri("https://api.trendyol.com/sapigw/");
+            client.BaseAddress = new Uri(Environment.GetEnvironmentVariable("TRENDYOL_API_URL") ?? "https://api.trendyol.com/sapigw/");
         }
 
 

@@ -197,8 +197,14 @@ namespace PrivaFen_Trendyol_Entegrasyonu
             }
         }
 
+        /// <summary>
+        /// Counts the queries sent, so that only the newest one fills the brand list.
+        /// </summary>
+        private int lastQuery;
+
         private async Task QueryBrand(string brandName)
         {
+            int query = ++lastQuery;
             // BaseAddress ends in "sapigw/" and this path has no leading slash, so it resolves
             // under it as ".../sapigw/brands/by-name". Escaping keeps spaces or "&" in the name
             // from breaking the query string.
@@ -209,6 +215,9 @@ namespace PrivaFen_Trendyol_Entegrasyonu
                 if (response.IsSuccessStatusCode)
                 {
                     string content = await response.Content.ReadAsStringAsync();
+                    // Responses can arrive out of order; an older query's must not overwrite
+                    // the results of a newer one.
+                    if (query != lastQuery) return;
                     var jsonResponse = JsonConvert.DeserializeObject<dynamic>(content);
                     if (jsonResponse != null)
                     {

@@ -6,9 +6,11 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using PrivaFen_Trendyol_Entegrasyonu;
 using Xunit;
@@ -110,6 +112,18 @@ namespace MarkaEslestirme.Tests
             Environment.SetEnvironmentVariable("TRENDYOL_API_URL", "http://127.0.0.1:" + port + "/sapigw/");
         }
 
+        /// <summary>Holds back the answer to queries that contain the given text.</summary>
+        class SlowFor : HttpClientHandler
+        {
+            readonly string text;
+            public SlowFor(string text) => this.text = text;
+            protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken token)
+            {
+                if (request.RequestUri.Query.Contains(text)) await Task.Delay(1500);
+                return await base.SendAsync(request, token);
+            }
+        }
+
         static string[] Items(ListBox list) => list.Items.Cast<object>().Select(i => i.ToString()).ToArray();
 
         [Fact]
@@ -169,12 +183,21 @@ namespace MarkaEslestirme.Tests
             Pump(() => false, 800);
             Assert.Equal(new[] { "ID: 107 - Name: Metis Yayınları" }, Items(brands));
 
+            // An older query answered after a newer one must not replace the newer results.
+            typeof(PrivaFen_Trendyol_Entegrasyonu.MarkaEslestirme).GetField("client", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(form, new HttpClient(new SlowFor("Alfa")) { BaseAddress = new Uri(Environment.GetEnvironmentVariable("TRENDYOL_API_URL")) });
+            query.Text = "Alfa";
+            Pump(() => false, 800);
+            query.Text = "Kedi";
+            Pump(() => false, 2000);
+            Assert.Equal(new[] { "ID: 108 - Name: Kırmızı Kedi" }, Items(brands));
+
             stub.Kill();
             stub.WaitForExit();
             query.Text = "Yayın";
             Pump(() => messages.Count > 0);
             Assert.StartsWith("Hata: Sorgu sırasında bir hata oluştu", Assert.Single(messages));
-            Assert.Equal(new[] { "ID: 107 - Name: Metis Yayınları" }, Items(brands));
+            Assert.Equal(new[] { "ID: 108 - Name: Kırmızı Kedi" }, Items(brands));
         }
 
         [Fact]
